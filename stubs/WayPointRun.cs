@@ -1,0 +1,5 @@
+// Stand-in for the civilians' waypoint runner: only whether it runs.
+using UnityEngine;
+
+public class WayPointRun : MonoBehaviour {
+}
