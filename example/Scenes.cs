@@ -81,13 +81,15 @@ public static class Scenes {
 
 		menu.levelSelectionPanel = Make ("LevelPanel", canvas, false);
 		menu.levelsScrolls = Many ("LevelScroll", 2, menu.levelSelectionPanel);
-		menu.levelsButtons = new GameObject[30];
+		menu.levelsButtons = new GameObject[2];
+		for (int e = 0; e < 2; e++)
+			menu.levelsButtons [e] = Make ("LevelButtons", menu.levelsScrolls [e], false);
 		menu.lockButtons = new GameObject[30];
 		menu.yellow = new GameObject[30];
 		for (int i = 0; i < 30; i++) {
-			menu.levelsButtons [i] = Make ("Level" + (i + 1), menu.levelsScrolls [i / 15]);
-			menu.lockButtons [i] = Make ("Lock", menu.levelsButtons [i], i > 0);
-			menu.yellow [i] = Make ("Highlight", menu.levelsButtons [i], false);
+			GameObject level = Make ("Level" + (i + 1), menu.levelsButtons [i / 15]);
+			menu.lockButtons [i] = Make ("Lock", level, i > 0);
+			menu.yellow [i] = Make ("Highlight", level, false);
 		}
 	}
 

@@ -1,5 +1,5 @@
 // Stand-in for the iTween asset: MoveTo puts the target at the new x / y once its delay and time have passed
-// in scaled time, then sends oncomplete; PunchScale springs back at once, so it only prints.
+// in scaled time (real time with ignoretimescale), then sends oncomplete; PunchScale springs back at once, so it only prints.
 using System;
 using System.Collections;
 using UnityEngine;
@@ -18,6 +18,7 @@ public class iTween {
 	{
 		float delay = args.ContainsKey ("delay") ? Convert.ToSingle (args ["delay"]) : 0;
 		float time = args.ContainsKey ("time") ? Convert.ToSingle (args ["time"]) : 1;
+		bool unscaled = args.ContainsKey ("ignoretimescale") && (bool)args ["ignoretimescale"];
 		Engine.Schedule (target, delay + time, () => {
 			Vector3 position = target.transform.position;
 			if (args.ContainsKey ("x"))
@@ -27,7 +28,7 @@ public class iTween {
 			target.transform.position = position;
 			if (args.ContainsKey ("oncomplete"))
 				((GameObject)(args ["oncompletetarget"] ?? target)).SendMessage ((string)args ["oncomplete"]);
-		});
+		}, unscaled);
 	}
 
 	public static void PunchScale (GameObject target, Hashtable args)

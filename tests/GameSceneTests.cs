@@ -57,8 +57,9 @@ public class GameSceneTests : GameTest {
 		GameController game = Play (0);
 		PlayerPrefs.SetInt ("totalscore", 100);
 		game.AddScore ();
-		Assert.Equal ("10", game.scoreText.text);
-		Assert.Equal (110, PlayerPrefs.GetInt ("totalscore"));
+		game.AddScore ();
+		Assert.Equal ("20", game.scoreText.text);
+		Assert.Equal (120, PlayerPrefs.GetInt ("totalscore"));
 	}
 
 	[Fact]
@@ -78,6 +79,9 @@ public class GameSceneTests : GameTest {
 		Assert.Equal ("3", bombs [0].bombCountText.text);
 		Assert.Empty (Object.FindObjectsOfType (typeof (BombDiffuseItem)));
 		Assert.Equal ("", PlayerPrefs.GetString ("16unlocked"));
+		Assert.True (bombs [0].bombFill.gameObject.activeSelf);
+		Time.Pass (2.6f);
+		Assert.False (bombs [0].bombFill.gameObject.activeSelf);
 
 		game = Play (15);
 		CharacterDamage.deadCount = 3;
@@ -142,6 +146,11 @@ public class GameSceneTests : GameTest {
 		Assert.Equal (new Vector3 (4000, 520), game.pausePanel.transform.position);
 		Assert.Equal (1, Time.timeScale);
 		Assert.Equal (1, AudioListener.volume);
+
+		game.PauseDialog (true);
+		Assert.Equal (0, Time.timeScale);
+		Time.Pass (1.1f);
+		Assert.Equal (new Vector3 (640, 520), game.pausePanel.transform.position);
 	}
 
 	[Fact]

@@ -22,6 +22,7 @@ public class MainMenuTests : GameTest {
 	{
 		PlayerPrefs.SetString ("3unlocked", "true");
 		PlayerPrefs.SetString ("2", "true");
+		PlayerPrefs.SetInt ("tcash", 1234);
 		MainMenu1 menu = OpenMenu ();
 
 		Assert.False (menu.lockButtons [3].activeSelf);
@@ -32,7 +33,7 @@ public class MainMenuTests : GameTest {
 		Assert.True (menu.gunslockButtons [1].activeSelf);
 		Assert.Equal ("25000", menu.gunsBuyText [1].text);
 		Assert.Equal ("45000", menu.gun2BuyText [3].text);
-		Assert.Equal ("50000000", menu.totalScoreText [0].text);
+		Assert.Equal ("1234", menu.totalScoreText [0].text);
 	}
 
 	[Fact]
@@ -128,15 +129,17 @@ public class MainMenuTests : GameTest {
 		Assert.False (menu.videoAddPanel.activeSelf);
 
 		PlayerPrefs.SetInt ("totalscore", 200);
+		PlayerPrefs.SetInt ("VCash", 1500);
+		PlayerPrefs.SetInt ("tcash", 1000);
 		Advertisement.nextResult = ShowResult.Finished;
 		menu.ShowRewardedAd ();
-		Assert.Equal (1700, PlayerPrefs.GetInt ("tcash"));
+		Assert.Equal (2500, PlayerPrefs.GetInt ("tcash"));
 		Assert.False (menu.videoAddPanel.activeSelf);
 
 		Advertisement.nextResult = ShowResult.Failed;
 		menu.ShowRewardedAd ();
 		Assert.True (menu.videoAddPanel.activeSelf);
-		Assert.Equal (1700, PlayerPrefs.GetInt ("tcash"));
+		Assert.Equal (2500, PlayerPrefs.GetInt ("tcash"));
 	}
 
 	[Fact]

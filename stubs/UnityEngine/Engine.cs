@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine's player loop (Unity is not rebuilt here): the current scene's objects,
-// Awake / Start / Update, Invoke, coroutines and tweens counted in scaled time, and scene loading at the end of a frame.
+// Stand-in for the Unity engine's player loop (Unity is not rebuilt here): the current scene's objects, Awake / Start /
+// Update, Invoke, coroutines and tweens counted in scaled time (or real time, for a tween that asks), and scene loading at the end of a frame.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,17 +14,19 @@ namespace UnityEngine {
 		internal static string pendingScene;
 		static bool loading;
 		static double time;
+		static double realTime;
 		static List<Timer> timers = new List<Timer> ();
 
 		class Timer {
 			public GameObject owner;
 			public double due;
+			public bool unscaled;
 			public Action run;
 		}
 
-		internal static void Schedule (GameObject owner, float seconds, Action run)
+		internal static void Schedule (GameObject owner, float seconds, Action run, bool unscaled = false)
 		{
-			timers.Add (new Timer { owner = owner, due = time + seconds, run = run });
+			timers.Add (new Timer { owner = owner, due = (unscaled ? realTime : time) + seconds, unscaled = unscaled, run = run });
 		}
 
 		internal static void Call (MonoBehaviour behaviour, string method, params object[] args)
@@ -65,6 +67,7 @@ namespace UnityEngine {
 		internal static void Frame ()
 		{
 			time += frameTime * Time.timeScale;
+			realTime += frameTime;
 			List<MonoBehaviour> live = objects.SelectMany (o => o.components.OfType<MonoBehaviour> ()).ToList ();
 			foreach (MonoBehaviour b in live) {
 				if (!b.started && b.enabled && b.gameObject.activeInHierarchy) {
@@ -76,7 +79,7 @@ namespace UnityEngine {
 				if (b.enabled && b.gameObject.activeInHierarchy)
 					Call (b, "Update");
 			}
-			foreach (Timer t in timers.Where (t => t.due <= time + 1e-6).OrderBy (t => t.due).ToList ()) {
+			foreach (Timer t in timers.Where (t => t.due <= (t.unscaled ? realTime : time) + 1e-6).OrderBy (t => t.due).ToList ()) {
 				timers.Remove (t);
 				if (!t.owner.destroyed)
 					t.run ();

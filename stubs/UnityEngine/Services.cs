@@ -42,6 +42,11 @@ namespace UnityEngine {
 			values [key] = value;
 		}
 
+		public static bool HasKey (string key)
+		{
+			return values.ContainsKey (key);
+		}
+
 		public static void DeleteAll ()
 		{
 			values.Clear ();

@@ -36,7 +36,7 @@ public class BombDiffuseItem : MonoBehaviour {
 			bombCount ++;
 			bombCountText.text = "" + bombCount;
 			bombFill.gameObject.SetActive (true);
-			Destroy (this.gameObject);
+			gameObject.SetActive (false);
 			Invoke ("BombDiffuseImgAnim", 2.5f);
 
 			if(CharacterDamage.deadCount >= maxDeadCount  && bombCount >= MaxBombCount){
@@ -49,5 +49,6 @@ public class BombDiffuseItem : MonoBehaviour {
 	void BombDiffuseImgAnim()
 	{
 		bombFill.gameObject.SetActive (false);
+		Destroy (this.gameObject);
 	}
 }

@@ -267,7 +267,7 @@ public class GameController : MonoBehaviour {
 		score = score + 10;
 		scoreText.text = "" + score;
 		totalScore = PlayerPrefs.GetInt ("totalscore");
-		totalScore += score;
+		totalScore += 10;
 		PlayerPrefs.SetInt ("totalscore", totalScore);
 	}
 
@@ -354,14 +354,17 @@ public class GameController : MonoBehaviour {
 			Time.timeScale = 0;
 		}
 
-		Invoke ("Pause", 0.5f);
+		if (state)
+			Pause ();
+		else
+			Invoke ("Pause", 0.5f);
 	}
 
 	void Pause()
 	{
 		print ("Pause");
 		isDraw = false;
-		iTween.MoveTo (pausePanel, iTween.Hash ("x", Screen.width / 2, "oncomplete", "OnShadeHidden", "oncompletetarget", gameObject));
+		iTween.MoveTo (pausePanel, iTween.Hash ("x", Screen.width / 2, "ignoretimescale", true, "oncomplete", "OnShadeHidden", "oncompletetarget", gameObject));
 	}
 
 	public void Resume()

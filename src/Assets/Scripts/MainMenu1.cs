@@ -53,11 +53,12 @@ public class MainMenu1 : MonoBehaviour
     {
         AdsScript.ShowTopRightBanner();
 
-        PlayerPrefs.SetInt("tcash", 50000000);
+        if (!PlayerPrefs.HasKey("tcash"))
+            PlayerPrefs.SetInt("tcash", 50000000);
         quitPanel.SetActive(false);
 
         // Level Unlock
-        for (int i = 1; i < levelsButtons.Length; i++)
+        for (int i = 1; i < lockButtons.Length; i++)
         {
             levelStr = PlayerPrefs.GetString(i + "unlocked");
             if (levelStr.Equals("true"))
@@ -184,7 +185,7 @@ public class MainMenu1 : MonoBehaviour
 
                 totalScore = PlayerPrefs.GetInt("totalscore");
                 int videoscorecash = PlayerPrefs.GetInt("VCash");
-                tCash = (totalScore + videoscorecash);
+                tCash = (PlayerPrefs.GetInt("tcash") + 1500);
                 PlayerPrefs.SetInt("tcash", tCash);
                 break;
 
