@@ -262,7 +262,7 @@ public class GameController : MonoBehaviour {
 
 	public void AddScore()
 	{
-		score = int.Parse(scoreText.text.ToString ());
+		score = int.Parse(scoreText.text);
 
 		score = score + 10;
 		scoreText.text = "" + score;
@@ -392,7 +392,6 @@ public class GameController : MonoBehaviour {
 		BombDiffuseItem.bombCount = 0;
 		print ("Next loading");
 		CharacterDamage.deadCount = 0;
-		int e_level = PlayerPrefs.GetInt ("elevels");
 		AudioListener.volume = 1f;
 		CharacterDamage.deadCount = 0;
 		PlayerPrefs.SetInt ("level", PlayerPrefs.GetInt ("level") + 1);

@@ -184,7 +184,6 @@ public class MainMenu1 : MonoBehaviour
                 PlayerPrefs.SetInt("VCash", videoCash);
 
                 totalScore = PlayerPrefs.GetInt("totalscore");
-                int videoscorecash = PlayerPrefs.GetInt("VCash");
                 tCash = (PlayerPrefs.GetInt("tcash") + 1500);
                 PlayerPrefs.SetInt("tcash", tCash);
                 break;
@@ -232,7 +231,6 @@ public class MainMenu1 : MonoBehaviour
     public void EnviromentGetIndex()
     {
 
-        int eLocation = PlayerPrefs.GetInt("elevels");
         enviromenSelectionPanel.SetActive(false);
 
         levelSelectionPanel.SetActive(true);
@@ -1283,8 +1281,6 @@ public class MainMenu1 : MonoBehaviour
             totalScoreText[1].gameObject.SetActive(false);
         }
         isLevel = false;
-
-        int levelLocation = PlayerPrefs.GetInt("level");
 
         StartCoroutine("Loadding");
     }
