@@ -1479,7 +1479,7 @@ public class MainMenu1 : MonoBehaviour
             //get price text in menu screen
             GameObject gunBuyPriceText = gunsBuyText[gunId].transform.parent.Find("GunPrice").gameObject;
 
-            GameObject gunPriceTxet = gun2BuyText[gunId].transform.parent.Find("GunPrice2").gameObject;
+            GameObject gunPriceText = gun2BuyText[gunId].transform.parent.Find("GunPrice2").gameObject;
             //get price images
             GameObject gunLock = gunsBuyText[gunId].transform.parent.Find("price").gameObject;
             GameObject gunLock1 = gun2BuyText[gunId].transform.parent.Find("price2").gameObject;
@@ -1496,7 +1496,7 @@ public class MainMenu1 : MonoBehaviour
             gunLock1.SetActive(false);
 
             gunBuyPriceText.SetActive(false);
-            gunPriceTxet.SetActive(false);
+            gunPriceText.SetActive(false);
 
             //deactivate the button
             gunBuyButton.SetActive(false);
