@@ -352,11 +352,8 @@ public class GameController : MonoBehaviour {
 		if (state) {
 			AudioListener.volume = 0;
 			Time.timeScale = 0;
-		}
-
-		if (state)
 			Pause ();
-		else
+		} else
 			Invoke ("Pause", 0.5f);
 	}
 
